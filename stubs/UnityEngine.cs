@@ -13,7 +13,7 @@ namespace UnityEngine
     public class GameObject : Object
     {
         public string name;
-        public readonly List<GameObject> children = new();
+        readonly List<GameObject> children = new();
         readonly List<Component> components = new();
 
         public GameObject(string name, GameObject parent = null)
